@@ -222,6 +222,7 @@ namespace Media_Player
 
         #region Methods ;
         private void UpdateTitle() {
+            this.Text = "Media Player - " + cboxLibraries.Text + " - " + SelectedFolder + " - " + SelectedFile + " - Volume: " + Volume + "% - Rate: " + Rate;
         }
 
         public void OpenFromFile(string[] Arguments) {
@@ -1023,7 +1024,7 @@ namespace Media_Player
                 s.WaitForConnection();
                 List<string> Args = new List<string>();
 
-                while (s.IsConnected == true) {
+                while (s.IsConnected == true && sr.EndOfStream == false) {
                     Args.Add(sr.ReadLine());
                 }
 
