@@ -1097,7 +1097,7 @@ namespace Media_Player
                 split.Clear();
                 split.AddRange(s.Split(',').ToList());
 
-                if (cboxLibraries.SelectedItem.ToString() == split[0]) {
+                if (Convert.ToString(cboxLibraries.SelectedItem) == split[0]) {
                     dirRootFolder = split[1];
                     this.GetFolders();
 

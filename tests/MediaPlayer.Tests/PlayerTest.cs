@@ -14,8 +14,6 @@ using Media_Player;
 using Media_Player.Properties;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>
 /// Runs the real frmPlayer on one UI thread, from clean settings and a media folder of short WAV files:
 /// root.wav, Rock (track1, track2, track10 and notes.txt) and Jazz (a.wav).
@@ -75,9 +73,12 @@ public abstract class PlayerTest : IDisposable
 
     /// <summary>Starts the player as Program.Main does, and lets it load.</summary>
     protected void Start(params string[] args) {
-        answerTimer = new System.Windows.Forms.Timer { Interval = 50 };
-        answerTimer.Tick += AnswerDialogs;
-        answerTimer.Start();
+        Stop();
+        if (answerTimer == null) {
+            answerTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            answerTimer.Tick += AnswerDialogs;
+            answerTimer.Start();
+        }
         Form = new frmPlayer(args);
         Form.Show();
         Pump(300);
@@ -232,27 +233,30 @@ public abstract class PlayerTest : IDisposable
     }
 
     /// <summary>Closes the window and ends its pipe server, which would otherwise wait for ever.</summary>
-    public void Dispose() {
-        Run(() => {
-            answerTimer?.Dispose();
-            if (Form != null) {
-                Form.sysWorker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), Form, "sysWorker_RunWorkerCompleted");
-                if (Form.IsDisposed == false) {
-                    Form.Close();
-                }
-                Form.Dispose();
-                Pump(50);
-            }
-        });
-        if (Form != null) {
-            using (var client = new NamedPipeClientStream(".", Program.MX.ToString(), PipeDirection.Out)) {
-                try {
-                    client.Connect(500);
-                } catch (TimeoutException) {
-                    //the server had ended already
-                }
+    private void Stop() {
+        if (Form == null) {
+            return;
+        }
+        Form.sysWorker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), Form, "sysWorker_RunWorkerCompleted");
+        if (Form.IsDisposed == false) {
+            Form.Close();
+        }
+        Form.Dispose();
+        using (var client = new NamedPipeClientStream(".", Program.MX.ToString(), PipeDirection.Out)) {
+            try {
+                client.Connect(500);
+            } catch (TimeoutException) {
+                //the server had ended already
             }
         }
+        Pump(50);
+    }
+
+    public void Dispose() {
+        Run(() => {
+            Stop();
+            answerTimer?.Dispose();
+        });
         File.Delete(LibrariesFile);
         Directory.Delete(Media, true);
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -81,7 +80,7 @@ public class StartTests : PlayerTest
         Start();
         Until(() => Form.sysWorker.IsBusy, "pipe served");
 
-        var second = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MediaPlayer.exe") + "\" \"" + Path.Combine(Media, "Jazz", "a.wav") + "\"") { UseShellExecute = false });
+        var second = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Media_Player.frmPlayer).Assembly.Location + "\" \"" + Path.Combine(Media, "Jazz", "a.wav") + "\"") { UseShellExecute = false });
         Until(() => PlayerFile == "a.wav", "file handed over", 15000);
 
         Assert.Equal(new[] { "a.wav" }, Items(Files));
