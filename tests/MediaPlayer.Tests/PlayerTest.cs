@@ -17,7 +17,7 @@ using Xunit;
 /// <summary>
 /// Runs the real frmPlayer on one UI thread, from clean settings and a media folder of short WAV files:
 /// root.wav, Rock (track1, track2, track10 and notes.txt) and Jazz (a.wav).
-/// Modal dialogs are answered from a timer; message boxes are closed and their texts kept in Messages.
+/// Modal dialogs are answered from a timer; message boxes, and dialogs no answer was queued for, are closed and their texts kept in Messages.
 /// </summary>
 public abstract class PlayerTest : IDisposable
 {
@@ -94,8 +94,13 @@ public abstract class PlayerTest : IDisposable
             if (text != null) {
                 Messages.Add((string)text.GetValue(f));
                 f.Close();
-            } else if (f.Modal == true && Answers.Count > 0 && answered.Add(f) == true) {
-                Answers.Dequeue()(f);
+            } else if (f.Modal == true && answered.Add(f) == true) {
+                if (Answers.Count > 0) {
+                    Answers.Dequeue()(f);
+                } else {
+                    Messages.Add("unanswered: " + f.Text);
+                    f.Close();
+                }
             }
         }
     }

@@ -67,6 +67,6 @@ public class SortTests : PlayerTest
         Assert.Equal(first.OrderBy(f => f), second.OrderBy(f => f));
         Assert.NotEqual(first, second);
         Assert.Equal(second[0], PlayerFile);
-        Assert.Empty(Answers);
+        Assert.Empty(Messages);
     });
 }
