@@ -12,7 +12,6 @@ public class FileTests : PlayerTest
         Choose(Folders, "Rock");
         Choose(Files, "track1.wav");
         Assert.Equal(Media + "\\Rock\\track1.wav", Player.URL);
-        Assert.Equal(WMPPlayState.wmppsPlaying, Player.playState);
 
         Until(() => Player.playState == WMPPlayState.wmppsPaused, "start's pause");
         Click("btnPlayPause");

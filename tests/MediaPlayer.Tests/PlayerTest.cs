@@ -32,6 +32,9 @@ public abstract class PlayerTest : IDisposable
 
     protected static string LibrariesFile => Path.Combine(Application.StartupPath, "Libraries.txt");
 
+    /// <summary>The settings files the test host saved (Mono keeps them under the local application data folder).</summary>
+    protected static IEnumerable<string> SavedSettings => Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories).Where(f => f.Contains("testhost"));
+
     protected PlayerTest() {
         Wav("root.wav", 0.4);
         Wav("Rock/track1.wav", 0.4);
@@ -41,7 +44,10 @@ public abstract class PlayerTest : IDisposable
         Wav("Jazz/a.wav", 0.4);
         File.Delete(LibrariesFile);
         Run(() => {
-            Settings.Default.Reset();
+            foreach (string saved in SavedSettings) {
+                File.Delete(saved);
+            }
+            Settings.Default.Reload();
             frmPlayer.SortBy = Settings.Default.SortBy;
             frmPlayer.SortCancelled = false;
         });

@@ -86,6 +86,6 @@ public class StartTests : PlayerTest
         Assert.Equal(new[] { "a.wav" }, Items(Files));
         Assert.Equal(WMPPlayState.wmppsPlaying, Player.playState);
         Until(() => second.HasExited, "second start exited");
-        Assert.Equal(1, Application.OpenForms.OfType<Media_Player.frmPlayer>().Count());
+        Assert.Single(Application.OpenForms.OfType<Media_Player.frmPlayer>());
     });
 }

@@ -77,8 +77,10 @@ public class WindowTests : PlayerTest
         Click("tsmiExit");
         Assert.True(Form.IsDisposed || Form.Visible == false);
 
+        string saved = File.ReadAllText(System.Linq.Enumerable.Single(SavedSettings));
+        Assert.Contains("<value>Name (Ascending)</value>", saved);
+        Assert.Contains("<value>0.8</value>", saved);
         Settings.Default.Reload();
-        Assert.Equal("Name (Ascending)", Settings.Default.SortBy);
         Start();
         foreach (string box in new[] { "chkShuffle", "chkLoop", "chkAutoPlay", "chkFullScreen" }) {
             Assert.True(Check(box).Checked, box);
