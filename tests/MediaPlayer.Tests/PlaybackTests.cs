@@ -8,11 +8,6 @@ using Xunit;
 
 public class PlaybackTests : PlayerTest
 {
-    private void Handler(string name, object sender, EventArgs e) {
-        typeof(Media_Player.frmPlayer).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new[] { sender, e });
-        Pump(50);
-    }
-
     private static void Raise(Control control, string method, EventArgs e) {
         typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
     }

@@ -186,6 +186,12 @@ public abstract class PlayerTest : IDisposable
         Click("btnPlayPause");
     }
 
+    /// <summary>Runs a form's event handler that no control here can raise (a trackbar's scroll, the tray icon's double click).</summary>
+    protected void Handler(string name, object sender, EventArgs e) {
+        typeof(frmPlayer).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new[] { sender, e });
+        Pump(50);
+    }
+
     /// <summary>Runs the handler that a key press on the player runs.</summary>
     protected void Key(Keys key) {
         typeof(frmPlayer).GetMethod("Player_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Player, new PreviewKeyDownEventArgs(key) });

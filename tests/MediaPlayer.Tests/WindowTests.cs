@@ -14,7 +14,7 @@ public class WindowTests : PlayerTest
         Start();
         Choose(Files, "track10.wav");
         Find<TrackBar>("tbVolume").Value = 60;
-        typeof(frmPlayer).GetMethod("tbVolume_Scroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Form, new object[] { null, EventArgs.Empty });
+        Handler("tbVolume_Scroll", null, EventArgs.Empty);
         Choose(Find<ComboBox>("cboxRate"), "150%");
 
         Assert.StartsWith("Media Player - Music - Rock - track10.wav", Form.Text);
