@@ -10,8 +10,11 @@ public class FileTests : PlayerTest
         Start();
         Check("chkAutoPlay").Checked = true;
         Choose(Folders, "Rock");
+        var states = new System.Collections.Generic.List<WMPPlayState>();
+        Player.PlayStateChange += (sender, e) => states.Add(Player.playState);
         Choose(Files, "track1.wav");
         Assert.Equal(Media + "\\Rock\\track1.wav", Player.URL);
+        Assert.Equal(WMPPlayState.wmppsPlaying, states[0]);
 
         Until(() => Player.playState == WMPPlayState.wmppsPaused, "start's pause");
         Click("btnPlayPause");
