@@ -12,6 +12,14 @@ public class PlaybackTests : PlayerTest
         typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
     }
 
+    /// <summary>Plays a four second file, long enough to watch the seek bar and the time labels.</summary>
+    private void PlayLongFile() {
+        Wav("Long/long.wav", 4);
+        Library("Long");
+        Start();
+        Play("Long", "long.wav");
+    }
+
     [Fact]
     public void PlayPauseAndStopFromButtonsTrayAndSpaceBar() => Run(() => {
         Library("Rock");
@@ -73,10 +81,7 @@ public class PlaybackTests : PlayerTest
 
     [Fact]
     public void SeekBarAndTimeLabelsFollowPlaybackAndAClickSeeks() => Run(() => {
-        Wav("Long/long.wav", 4);
-        Library("Long");
-        Start();
-        Play("Long", "long.wav");
+        PlayLongFile();
         TrackBar bar = Find<TrackBar>("tbPlayer");
         Assert.Equal(4, bar.Maximum);
         Until(() => Player.Ctlcontrols.currentPosition >= 1.2, "playback");
@@ -97,10 +102,7 @@ public class PlaybackTests : PlayerTest
 
     [Fact]
     public void FullScreenWhilePlayingAndALeftClickHidesAndShowsTheControls() => Run(() => {
-        Wav("Long/long.wav", 4);
-        Library("Long");
-        Start();
-        Play("Long", "long.wav");
+        PlayLongFile();
         Panel panel = Find<Panel>("pnlControls");
         Raise(Player, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
         Pump(50);

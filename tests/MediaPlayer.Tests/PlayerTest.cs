@@ -56,7 +56,7 @@ public abstract class PlayerTest : IDisposable
     protected string Rock => Path.Combine(Media, "Rock");
 
     /// <summary>Writes a silent 8 kHz mono WAV of the given length.</summary>
-    protected string Wav(string name, double seconds) {
+    protected void Wav(string name, double seconds) {
         string path = Path.Combine(Media, name);
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         int bytes = (int)(8000 * seconds) * 2;
@@ -65,7 +65,6 @@ public abstract class PlayerTest : IDisposable
             w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
             w.Write("data".ToCharArray()); w.Write(bytes); w.Write(new byte[bytes]);
         }
-        return path;
     }
 
     /// <summary>A library saved in Libraries.txt and chosen in the settings, as a start before left them.</summary>
@@ -186,7 +185,7 @@ public abstract class PlayerTest : IDisposable
         Click("btnPlayPause");
     }
 
-    /// <summary>Runs a form's event handler that no control here can raise (a trackbar's scroll, the tray icon's double click).</summary>
+    /// <summary>Runs a form's event handler that no control here can raise (a trackbar's scroll, the tray icon's double click, a key press).</summary>
     protected void Handler(string name, object sender, EventArgs e) {
         typeof(frmPlayer).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new[] { sender, e });
         Pump(50);
@@ -194,24 +193,24 @@ public abstract class PlayerTest : IDisposable
 
     /// <summary>Runs the handler that a key press on the player runs.</summary>
     protected void Key(Keys key) {
-        typeof(frmPlayer).GetMethod("Player_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Player, new PreviewKeyDownEventArgs(key) });
-        Pump(50);
+        Handler("Player_PreviewKeyDown", Player, new PreviewKeyDownEventArgs(key));
     }
 
-    protected static void Pump(int milliseconds) {
-        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-        while (DateTime.Now < end) {
-            Application.DoEvents();
-            Thread.Sleep(5);
-        }
-    }
-
-    protected static void Until(Func<bool> condition, string what = "condition", int milliseconds = 5000) {
+    /// <summary>Lets the UI thread handle its messages and timers until the condition holds or the time is up.</summary>
+    private static void PumpUntil(Func<bool> condition, int milliseconds) {
         DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
         while (condition() == false && DateTime.Now < end) {
             Application.DoEvents();
             Thread.Sleep(5);
         }
+    }
+
+    protected static void Pump(int milliseconds) {
+        PumpUntil(() => false, milliseconds);
+    }
+
+    protected static void Until(Func<bool> condition, string what = "condition", int milliseconds = 5000) {
+        PumpUntil(condition, milliseconds);
         Assert.True(condition(), what + " not reached");
     }
 
