@@ -226,8 +226,6 @@ namespace Media_Player
         }
 
         public void OpenFromFile(string[] Arguments) {
-            OpenedFromFile = true;
-
             this.Invoke((MethodInvoker)delegate {
                 #region Check Folder ;
                 if (Directory.Exists(dirRootFolder) == false || cboxLibraries.Items.Count == 0) {
@@ -237,6 +235,7 @@ namespace Media_Player
                     GetFolders();
                 }
                 #endregion
+                OpenedFromFile = true;
 
                 #region Play File ;
                 if (File.Exists(Arguments[0])) {
@@ -767,8 +766,8 @@ namespace Media_Player
             Properties.Settings.Default.Save();
 
             cboxLibraries.Items.Add(name);
-            cboxLibraries.SelectedItem = name;
             Libraries.Add(name + "," + dirRootFolder);
+            cboxLibraries.SelectedItem = name;
 
             GetFolders();
         }

@@ -25,6 +25,11 @@ public class LibraryTests : PlayerTest
         Assert.Equal(new[] { "Music," + Media, "Rock Only," + Rock }, File.ReadAllLines(LibrariesFile));
         Assert.Equal("Rock Only", Settings.Default.SelectedLibrary);
         Assert.Equal("", Settings.Default.SelectedFolder);
+        Click("btnPreviousLibrary");
+        Assert.Equal("Music", Libraries.Text);
+        Click("btnNextLibrary");
+        Assert.Equal("Rock Only", Libraries.Text);
+        Assert.Empty(Messages);
 
         Form.Close();
         Start();

@@ -76,7 +76,7 @@ public class StartTests : PlayerTest
 
     [Fact]
     public void ASecondStartHandsItsFileToTheRunningPlayer() => Run(() => {
-        Library();
+        Library("Rock", "track1.wav");
         Start();
         Until(() => Form.sysWorker.IsBusy, "pipe served");
 
