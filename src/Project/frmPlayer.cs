@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -260,7 +261,7 @@ namespace Media_Player
                     cboxFolders.Text = SelectedFolder;
                     cboxFiles.Text = SelectedFile;
 
-                    var ratestring = String.Format("{0:P0}", Rate); //this will convert the decimal in a percentage with no decimal places
+                    var ratestring = String.Format(CultureInfo.InvariantCulture, "{0:P0}", Rate); //this will convert the decimal in a percentage with no decimal places
                     ratestring = ratestring.Replace(" ", String.Empty); //this will remove the white space between the number and percentage symbol
                     cboxRate.SelectedItem = ratestring;
 
@@ -301,7 +302,7 @@ namespace Media_Player
 
                 Player.settings.rate = Rate;
 
-                var ratestring = String.Format("{0:P0}", Rate); //this will convert the decimal in a percentage with no decimal places
+                var ratestring = String.Format(CultureInfo.InvariantCulture, "{0:P0}", Rate); //this will convert the decimal in a percentage with no decimal places
                 ratestring = ratestring.Replace(" ", String.Empty); //this will remove the white space between the number and percentage symbol
                 cboxRate.SelectedItem = ratestring;
                 #endregion
@@ -424,11 +425,11 @@ namespace Media_Player
                                 }
                             }
                         }
-                        do {
+                        while (lstTemp.Count > 0) {
                             var x = rnd.Next(0, lstTemp.Count);
                             lstResult.Add(lstTemp[x].ToString());
                             lstTemp.RemoveAt(x);
-                        } while (lstTemp.Count > 0);
+                        }
                         
                         
                         foreach (string myFile in lstResult) {
@@ -1094,7 +1095,7 @@ namespace Media_Player
 
             foreach (string s in Libraries) {
                 split.Clear();
-                split.AddRange(s.Split(',').ToList());
+                split.AddRange(s.Split(new char[] { ',' }, 2).ToList());
 
                 if (Convert.ToString(cboxLibraries.SelectedItem) == split[0]) {
                     dirRootFolder = split[1];
@@ -1141,7 +1142,7 @@ namespace Media_Player
 
         private void btnRemoveLibrary_Click(object sender, EventArgs e) {
             #region Remove Library ;
-            if (cboxLibraries.Items.Count > 0 && cboxLibraries.SelectedItem.ToString().Length > 0) {
+            if (cboxLibraries.Items.Count > 0 && Convert.ToString(cboxLibraries.SelectedItem).Length > 0) {
                 foreach (string line in Libraries) {
                     if (line.StartsWith(cboxLibraries.SelectedItem.ToString() + ",")) {
                         Libraries.Remove(line);
@@ -1220,8 +1221,8 @@ namespace Media_Player
                 value = "0.0" + value + "0";
             }
 
-            Player.settings.rate = Convert.ToDouble(value);
-            Rate = Convert.ToDouble(value);
+            Player.settings.rate = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            Rate = Convert.ToDouble(value, CultureInfo.InvariantCulture);
 
             UpdateTitle();
             Properties.Settings.Default.Rate = Rate;
@@ -1303,8 +1304,8 @@ namespace Media_Player
                 var shellcommand = ("\"" + AssemblyLocation + "\"" + " \"%1\"");
 
                 foreach (string media in lstFileTypes) {
-                    if (Registry.ClassesRoot.OpenSubKey(media, true) != null) {
-                        var rkextkey = Registry.ClassesRoot.OpenSubKey(media, true);
+                    var rkextkey = Registry.ClassesRoot.OpenSubKey(media, true);
+                    if (rkextkey != null) {
                         rkextkey.SetValue(@"", @"RalraRix" + media.ToUpper());
                         string subkeyname = @"RalraRix" + media.ToUpper() + @"\shell\Open\command";
                         using (RegistryKey rkapp = Registry.ClassesRoot.CreateSubKey(subkeyname)) {

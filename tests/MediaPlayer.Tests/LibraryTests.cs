@@ -48,6 +48,9 @@ public class LibraryTests : PlayerTest
         Assert.Empty(Items(Files));
         Assert.Equal(new[] { "Beta," + Rock }, File.ReadAllLines(LibrariesFile));
         Assert.Equal("", Settings.Default.SelectedLibrary);
+        Click("btnRemoveLibrary");
+        Assert.Equal(new[] { "Beta" }, Items(Libraries));
+        Assert.Equal(new[] { "Beta," + Rock }, File.ReadAllLines(LibrariesFile));
     });
 
     [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Media_Player.Properties;
 using WMPLib;
@@ -77,6 +79,18 @@ public class PlaybackTests : PlayerTest
         Click("btnNext");
         Assert.Equal(2.0, Player.settings.rate);
         Assert.Equal(35, Player.settings.volume);
+
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+        try {
+            Form.Close();
+            Start();
+            Assert.Equal("200%", Find<ComboBox>("cboxRate").Text);
+            Choose(Find<ComboBox>("cboxRate"), "50%");
+            Assert.Equal(0.5, Player.settings.rate);
+        } finally {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
     });
 
     [Fact]
