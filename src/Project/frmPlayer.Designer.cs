@@ -47,7 +47,7 @@ namespace Media_Player
             this.cboxLibraries = new System.Windows.Forms.ComboBox();
             this.btnAddLibrary = new System.Windows.Forms.Button();
             this.lblLibraryManagement = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblVolume = new System.Windows.Forms.Label();
             this.chkFullScreen = new System.Windows.Forms.CheckBox();
             this.btnNextLibrary = new System.Windows.Forms.Button();
             this.btnPreviousLibrary = new System.Windows.Forms.Button();
@@ -475,14 +475,14 @@ namespace Media_Player
             this.lblLibraryManagement.TabIndex = 111;
             this.lblLibraryManagement.Text = "Library Management";
             // 
-            // label1
+            // lblVolume
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(135, 485);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(58, 17);
-            this.label1.TabIndex = 120;
-            this.label1.Text = "Volume";
+            this.lblVolume.AutoSize = true;
+            this.lblVolume.Location = new System.Drawing.Point(135, 485);
+            this.lblVolume.Name = "lblVolume";
+            this.lblVolume.Size = new System.Drawing.Size(58, 17);
+            this.lblVolume.TabIndex = 120;
+            this.lblVolume.Text = "Volume";
             // 
             // chkFullScreen
             // 
@@ -712,7 +712,7 @@ namespace Media_Player
             this.pnlControls.AutoSize = true;
             this.pnlControls.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.pnlControls.BackColor = System.Drawing.Color.White;
-            this.pnlControls.Controls.Add(this.label1);
+            this.pnlControls.Controls.Add(this.lblVolume);
             this.pnlControls.Controls.Add(this.chkFullScreen);
             this.pnlControls.Controls.Add(this.lblLibraryManagement);
             this.pnlControls.Controls.Add(this.btnNextLibrary);
@@ -805,7 +805,7 @@ namespace Media_Player
         private System.Windows.Forms.ComboBox cboxLibraries;
         private System.Windows.Forms.Button btnAddLibrary;
         private System.Windows.Forms.Label lblLibraryManagement;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblVolume;
         private System.Windows.Forms.CheckBox chkFullScreen;
         private System.Windows.Forms.Button btnNextLibrary;
         private System.Windows.Forms.Button btnPreviousLibrary;
