@@ -782,8 +782,7 @@ namespace Media_Player
 
             int intCurrentSong = strlist.IndexOf(SelectedFile);
             if (intCurrentSong < (strlist.Count - 1)) {
-                string strNextSong = strlist[intCurrentSong + 1].ToString();
-                SelectedFile = strNextSong;
+                SelectedFile = strlist[intCurrentSong + 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedFile = SelectedFile;
@@ -835,8 +834,7 @@ namespace Media_Player
 
             int intCurrentSong = strlist.IndexOf(SelectedFile);
             if ((intCurrentSong - 1) >= 0) {
-                string strNextSong = strlist[intCurrentSong - 1].ToString();
-                SelectedFile = strNextSong;
+                SelectedFile = strlist[intCurrentSong - 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedFile = SelectedFile;
@@ -1336,10 +1334,9 @@ namespace Media_Player
                 strlist.Add(f);
             }
 
-            int intCurrentSong = strlist.IndexOf(SelectedFolder);
-            if ((intCurrentSong - 1) >= 0) {
-                string strNextFolder = strlist[intCurrentSong - 1].ToString();
-                SelectedFolder = strNextFolder;
+            int intCurrentFolder = strlist.IndexOf(SelectedFolder);
+            if ((intCurrentFolder - 1) >= 0) {
+                SelectedFolder = strlist[intCurrentFolder - 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedFolder = SelectedFolder;
@@ -1365,10 +1362,9 @@ namespace Media_Player
                 strlist.Add(f);
             }
 
-            int intCurrentSong = strlist.IndexOf(SelectedFolder);
-            if (intCurrentSong < (strlist.Count - 1)) {
-                string strNextFolder = strlist[intCurrentSong + 1].ToString();
-                SelectedFolder = strNextFolder;
+            int intCurrentFolder = strlist.IndexOf(SelectedFolder);
+            if (intCurrentFolder < (strlist.Count - 1)) {
+                SelectedFolder = strlist[intCurrentFolder + 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedFolder = SelectedFolder;
@@ -1422,10 +1418,9 @@ namespace Media_Player
                 strlist.Add(f);
             }
 
-            int intCurrentSong = strlist.IndexOf(SelectedLibrary);
-            if ((intCurrentSong - 1) >= 0) {
-                string strNextLibrary = strlist[intCurrentSong - 1].ToString();
-                SelectedLibrary = strNextLibrary;
+            int intCurrentLibrary = strlist.IndexOf(SelectedLibrary);
+            if ((intCurrentLibrary - 1) >= 0) {
+                SelectedLibrary = strlist[intCurrentLibrary - 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedLibrary = SelectedLibrary;
@@ -1451,10 +1446,9 @@ namespace Media_Player
                 strlist.Add(f);
             }
 
-            int intCurrentSong = strlist.IndexOf(SelectedLibrary);
-            if (intCurrentSong < (strlist.Count - 1)) {
-                string strNextLibrary = strlist[intCurrentSong + 1].ToString();
-                SelectedLibrary = strNextLibrary;
+            int intCurrentLibrary = strlist.IndexOf(SelectedLibrary);
+            if (intCurrentLibrary < (strlist.Count - 1)) {
+                SelectedLibrary = strlist[intCurrentLibrary + 1].ToString();
 
                 #region Save Info ;
                 Properties.Settings.Default.SelectedLibrary = SelectedLibrary;
