@@ -427,7 +427,7 @@ namespace Media_Player
                         }
                         while (lstTemp.Count > 0) {
                             var x = rnd.Next(0, lstTemp.Count);
-                            lstResult.Add(lstTemp[x].ToString());
+                            lstResult.Add(lstTemp[x]);
                             lstTemp.RemoveAt(x);
                         }
                         
@@ -466,8 +466,7 @@ namespace Media_Player
                                     }
                                 }
                                 
-                                NaturalStringComparer Asc = new NaturalStringComparer();
-                                lstTemp.Sort(Asc);
+                                lstTemp.Sort(new NaturalStringComparer());
                                 
                                 foreach (string myFile in lstTemp) {
                                     FileInfo info = new FileInfo(myFile);
@@ -502,8 +501,7 @@ namespace Media_Player
                                     }
                                 }
 
-                                NaturalStringComparer Desc = new NaturalStringComparer();
-                                lstTemp.Sort(Desc);
+                                lstTemp.Sort(new NaturalStringComparer());
                                 lstTemp.Reverse();
                                 
                                 foreach (string myFile in lstTemp) {
@@ -1063,7 +1061,7 @@ namespace Media_Player
 
                 foreach (string s in File.ReadAllLines(Application.StartupPath + "\\Libraries.txt")) {
                     split.Clear();
-                    split.AddRange(s.Split(',').ToList());
+                    split.AddRange(s.Split(','));
                     Libraries.Add(s);
                     cboxLibraries.Items.Add(split[0]);
 
@@ -1093,7 +1091,7 @@ namespace Media_Player
 
             foreach (string s in Libraries) {
                 split.Clear();
-                split.AddRange(s.Split(new char[] { ',' }, 2).ToList());
+                split.AddRange(s.Split(new char[] { ',' }, 2));
 
                 if (Convert.ToString(cboxLibraries.SelectedItem) == split[0]) {
                     dirRootFolder = split[1];
