@@ -749,7 +749,7 @@ namespace Media_Player
             string name = "";
             dirRootFolder = "";
 
-            //we have to make sure that we are forcing the user to select a folder. It doesn't work if they click X or cancel, so it's shuffle to get a valid file path.
+            //we have to make sure that we are forcing the user to select a folder. It doesn't work if they click X or cancel, so it's looped to get a valid file path.
             while (Directory.Exists(dirRootFolder) == false) {
                 fbdRootFolder.ShowDialog();
 
